@@ -1,7 +1,9 @@
 using System;
+using System.IO;
 using NUnit.Framework;
 using Moq;
 using ProxyCastle.Classes;
+using ProxyCastle.Dependencies;
 using ProxyCastle.Interfaces;
 
 namespace ProxyCastle.UnitTests.SpaceBookTests
@@ -32,6 +34,25 @@ namespace ProxyCastle.UnitTests.SpaceBookTests
             _spaceBook.Setup(x => x.IsUnique(It.IsAny<string>())).Returns(It.IsAny<bool>());
             _sut.IsUnique(It.IsAny<string>());
             _spaceBook.Verify(x=>x.IsUnique(It.IsAny<string>()), Times.Once);
+        }
+
+        [Test]
+        public void Two_Users_Run_Through_The_Site()
+        {
+            Console.SetIn(new StringReader("Veronica\npw\nbad\npw\nVeronica\nTom\nt\nt\n"));
+            var output = new StringWriter();
+            Console.SetOut(output);
+            var sbProxy = new SpaceBookProxy(DependencyResolver.Disolve());
+            sbProxy.Add("Hello world");
+            sbProxy.Add("Today I worked 18 hours");
+            var vpProxy = new SpaceBookProxy(DependencyResolver.Disolve());
+            vpProxy.Poke("Veronica");
+            vpProxy.Add("Veronica", "Poor you");
+            vpProxy.Add("Off to see the Lion King tonight");
+
+            StringAssert.Contains("Incorrect password", output.ToString());
+            StringAssert.EndsWith("Veronica's SpaceBook\nToday I worked 18 hours\nTom poked you\nTom said: Poor you\n----\n"
+                + "Tom's SpaceBook\nOff to see the Lion King tonight\n----\n", output.ToString().Replace("\r", ""));
         }
 
 
