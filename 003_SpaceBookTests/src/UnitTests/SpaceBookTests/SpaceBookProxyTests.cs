@@ -3,7 +3,6 @@ using System.IO;
 using NUnit.Framework;
 using Moq;
 using ProxyCastle.Classes;
-using ProxyCastle.Dependencies;
 using ProxyCastle.Interfaces;
 
 namespace ProxyCastle.UnitTests.SpaceBookTests
@@ -42,13 +41,7 @@ namespace ProxyCastle.UnitTests.SpaceBookTests
             Console.SetIn(new StringReader("Veronica\npw\nbad\npw\nVeronica\nTom\nt\nt\n"));
             var output = new StringWriter();
             Console.SetOut(output);
-            var sbProxy = new SpaceBookProxy(DependencyResolver.Disolve());
-            sbProxy.Add("Hello world");
-            sbProxy.Add("Today I worked 18 hours");
-            var vpProxy = new SpaceBookProxy(DependencyResolver.Disolve());
-            vpProxy.Poke("Veronica");
-            vpProxy.Add("Veronica", "Poor you");
-            vpProxy.Add("Off to see the Lion King tonight");
+            Client.Program.Main();
 
             StringAssert.Contains("Incorrect password", output.ToString());
             StringAssert.EndsWith("Veronica's SpaceBook\nToday I worked 18 hours\nTom poked you\nTom said: Poor you\n----\n"
