@@ -38,12 +38,14 @@ namespace ProxyCastle.UnitTests.SpaceBookTests
         [Test]
         public void Two_Users_Run_Through_The_Site()
         {
-            Console.SetIn(new StringReader("Veronica\npw\nbad\npw\nVeronica\nTom\nt\nt\n"));
             var output = new StringWriter();
             Console.SetOut(output);
+            Console.SetIn(new StringReader("Veronica\npw\nbad\nbad\nAnn\na\na\n"));
+            Client.Program.Main();
+            Console.SetIn(new StringReader("Veronica\npw\nbad\npw\nVeronica\nTom\nt\nt\n"));
             Client.Program.Main();
 
-            StringAssert.Contains("Incorrect password", output.ToString());
+            StringAssert.Contains("Unknown user Veronica", output.ToString());
             StringAssert.EndsWith("Veronica's SpaceBook\nToday I worked 18 hours\nTom poked you\nTom said: Poor you\n----\n"
                 + "Tom's SpaceBook\nOff to see the Lion King tonight\n----\n", output.ToString().Replace("\r", ""));
         }

@@ -31,11 +31,21 @@ namespace ProxyCastle.Classes
 
         public virtual void Add(string friend, string message)
         {
+            if (!IsUnique(friend))
+            {
+                Console.WriteLine("Unknown user " + friend);
+                return;
+            }
             _community[friend].Add(message);
         }
 
         public void Poke(string who, string friend)
         {
+            if (!IsUnique(who))
+            {
+                Console.WriteLine("Unknown user " + who);
+                return;
+            }
             _community[who]._page.Add(friend + " poked you");
         }
     }
