@@ -26,10 +26,10 @@ namespace ProxyCastle.UnitTests.SpaceBookTests
 
             var spacebook = _spaceBook.Object;
 
-            var state1 = spacebook.IsUnique("Clair");
+            var isUnique = spacebook.IsUnique("Clair");
             spacebook.Add("Clair", "Hello World");
 
-            Assert.AreEqual(state1, false);
+            Assert.AreEqual(isUnique, false);
 
         }
     }
